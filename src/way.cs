@@ -14,6 +14,9 @@ public class way :  MonoBehaviour {
 		// line throws.
 		target  =  GameObject.FindWithTag("Player").transform;  
 	}
+	void SetSpeed(float speed) {
+		moveSpeed  =  (int)speed;
+	}
 	void Update() {
 		// Turns gradually toward the target, scaled by frame time.
 		myTransform.rotation  =  Quaternion.Slerp (myTransform.rotation,  
